@@ -21,5 +21,47 @@ namespace VcelarskySpolekWebovaAplikace.Controllers
         {
             return View();
         }
+
+        public IActionResult Mother()
+        {
+            ViewBag.matka = _context.matky.ToList();
+            return View();
+        }
+
+        [HttpPost]
+        public IActionResult Mother(matky matka)
+        {
+            _context.matky.Add(matka);
+            _context.SaveChanges();
+            return RedirectToAction("Mother");
+        }
+
+        public IActionResult MotherEdit(int idMatky)
+        {
+            ViewBag.matka = _context.matky.ToList();
+            return View("Mother", _context.matky.Find(idMatky));
+        }
+
+        [HttpPost]
+        public IActionResult MotherEditEdit(matky matka)
+        {
+            _context.matky.Update(matka);
+            _context.SaveChanges();
+            return RedirectToAction("Mother");
+        }
+
+        public IActionResult HoneySale()
+        {
+            ViewBag.Prodejmedu = _context.prodejmedu.ToList();
+            return View();
+        }
+
+        [HttpPost]
+        public IActionResult HoneySale(prodejmedu prodej)
+        {
+            _context.prodejmedu.Add(prodej);
+            _context.SaveChanges();
+            return RedirectToAction("HoneySale");
+        }
     }
 }
