@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Installs Debian's MariaDB server where it is missing, starts it, and creates
 # the database and user of appsettings.json where they are not there yet,
-# and the tests' own database vcelarskyspolek_test.
+# and grants that user the tests' own database vcelarskyspolek_test.
 set -e
 if ! command -v mariadbd >/dev/null && [ ! -x /usr/sbin/mariadbd ]; then
   apt-get update
